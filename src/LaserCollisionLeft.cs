@@ -1,0 +1,137 @@
+using System.Collections;
+using UnityEngine;
+
+public class LaserCollisionLeft : MonoBehaviour
+{
+
+    Rigidbody rb;
+
+    bool can;
+
+
+    bool backToNorm;
+
+    public Animator animator;
+
+    public GameObject hitMarker;
+
+    public GameObject board;
+
+    Manager manager;
+
+    TileHandler tileHandler;
+
+    public GameObject ParticleEffect;
+
+
+    int s;
+    bool down;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        rb = GetComponent<Rigidbody>();
+        manager = FindObjectOfType<Manager>();
+        tileHandler = FindObjectOfType<TileHandler>();
+    }
+
+    /// <summary>
+    /// Waits three seconds, then sets the Animator bool "Move", which must match the controller's
+    /// parameter name.
+    /// </summary>
+    IEnumerator LaserOne()
+    {
+        yield return new WaitForSeconds(3f);
+        animator.SetBool("Move", true);
+    }
+
+
+    /// <summary>
+    /// Only type 1 starts a laser; every other value is ignored.
+    /// </summary>
+    public void TypeOfLaser(int n)
+    {
+        switch (n)
+        {
+            case 1:
+                StartCoroutine(LaserOne());
+                break;
+        }
+    }
+
+
+    /// <summary>
+    /// Hits are matched by object name, so a renamed board or tile stops scoring without any error.
+    /// </summary>
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.name == "Board")
+        {
+
+            // Magnitude 2, roughness 4, 0.1 s fade in, 0.8 s fade out.
+            EZCameraShake.CameraShaker.Instance.ShakeOnce(2f, 4f, .1f, .8f);
+            down = true;
+        }
+
+
+        if (other.name == "FarLeft")
+        {
+            Instantiate(hitMarker, new Vector3(other.transform.position.x, other.transform.position.y,
+            other.transform.position.z), transform.rotation);
+
+            manager.AddScore(3);
+        }
+
+
+        if (other.name == "Left2")
+        {
+            manager.AddScore(3);
+            Instantiate(hitMarker, new Vector3(other.transform.position.x, other.transform.position.y,
+            other.transform.position.z), transform.rotation);
+        }
+
+        if (other.name == "Left1")
+        {
+            manager.AddScore(3);
+            Instantiate(hitMarker, new Vector3(other.transform.position.x, other.transform.position.y,
+            other.transform.position.z), transform.rotation);
+            // Left1 is the only tile that also calls DestroyAllLeft on the tile handler.
+            tileHandler.DestroyAllLeft();
+        }
+
+        if (other.name == "MiddleLeft")
+        {
+
+            Instantiate(hitMarker, new Vector3(other.transform.position.x, other.transform.position.y,
+            other.transform.position.z), transform.rotation);
+            manager.AddScore(3);
+        }
+
+
+    }
+
+
+
+    public void OnTriggerExit(Collider other)
+    {
+        if (other.name == "Board")
+        {
+            down = false;
+
+        }
+
+    }
+
+
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+
+        if (down)
+        {
+        }
+    }
+}
