@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using EZCameraShake;
-using UnityEngine.SceneManagement;
 using System;
 using GoogleMobileAds.Api;
 using MoreMountains.NiceVibrations;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TMPro;
 using EZCameraShake;
 using UnityEngine.UI;
 using MoreMountains.NiceVibrations;

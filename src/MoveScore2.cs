@@ -1,0 +1,3 @@
+public class MoveScore2 : MoveShop
+{
+}

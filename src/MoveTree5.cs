@@ -1,0 +1,3 @@
+public class MoveTree5 : StartMenuHandlerMoneyIsland
+{
+}

@@ -1,0 +1,3 @@
+public class moveTree1 : StartMenuHandlerMoneyIsland
+{
+}

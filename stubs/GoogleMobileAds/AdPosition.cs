@@ -1,0 +1,9 @@
+// Stand-in for Google Mobile Ads' AdPosition.
+namespace GoogleMobileAds.Api
+{
+    public enum AdPosition
+    {
+        Top,
+        Bottom
+    }
+}

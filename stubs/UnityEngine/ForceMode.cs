@@ -1,0 +1,11 @@
+// Stand-in for Unity's ForceMode.
+namespace UnityEngine
+{
+    public enum ForceMode
+    {
+        Force,
+        Impulse,
+        VelocityChange,
+        Acceleration
+    }
+}
