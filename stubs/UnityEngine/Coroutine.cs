@@ -27,7 +27,7 @@ namespace UnityEngine
         {
             if (atEndOfFrame)
             {
-                return endOfFrame == Engine.frame;
+                return endOfFrame >= 0 && endOfFrame <= Engine.frame;
             }
             return endOfFrame < 0 && Engine.frame >= dueFrame && Engine.Now >= dueTime - 1e-6;
         }

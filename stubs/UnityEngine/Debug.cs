@@ -1,6 +1,7 @@
 // Stand-in for Unity's Debug: log lines go to the host's output.
 using System;
 using System.Diagnostics;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -16,8 +17,15 @@ namespace UnityEngine
         /// </summary>
         public static void LogException(Exception exception)
         {
-            StackFrame frame = new StackTrace(exception).GetFrame(0);
-            string where = frame?.GetMethod() == null ? "" : " (at " + frame.GetMethod().DeclaringType?.Name + "." + frame.GetMethod().Name + ")";
+            MethodBase method = new StackTrace(exception).GetFrame(0)?.GetMethod();
+            string where = "";
+            if (method?.DeclaringType != null)
+            {
+                // A coroutine runs in a compiler-made class named "<Method>d__N" inside the script.
+                Type type = method.DeclaringType;
+                bool iterator = type.Name.StartsWith("<") && type.DeclaringType != null;
+                where = " (at " + (iterator ? type.DeclaringType.Name + "." + type.Name.Substring(1, type.Name.IndexOf('>') - 1) : type.Name + "." + method.Name) + ")";
+            }
             Engine.Log(exception.GetType().Name + ": " + exception.Message + where);
         }
     }
