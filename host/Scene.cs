@@ -37,6 +37,9 @@ public class Scene
     public static Scene Launch(int seed)
     {
         Engine.Reset(seed);
+        // A launch starts the scripts' static values afresh, as a new process does.
+        Manager.scoreValue = 0;
+        Manager.coinValue = 0;
         var scene = new Scene();
         scene.BuildWorld();
         scene.BuildScreen();
@@ -110,7 +113,7 @@ public class Scene
 
         GameObject closeCall = Make("CloseCall", Vector3.zero);
         closeCall.transform.SetParent(bird.transform, false);
-        Trigger(closeCall, new Vector3(4, 2, 2));
+        Trigger(closeCall, new Vector3(3, 2, 2));
         Script<CloseCallCollision>(closeCall);
 
         GameObject drop = Make("BoardDropCollision", new Vector3(0, -1, 0));
@@ -132,7 +135,7 @@ public class Scene
 
         Trigger(Make("FloorTrig", new Vector3(0, -12, 0)), new Vector3(80, 2, 20));
         Make("Floor", new Vector3(0, -16, 0)).AddComponent<BoxCollider>().size = new Vector3(80, 2, 20);
-        Make("GrassyMountain6", new Vector3(7.7f, -4, 0)).AddComponent<BoxCollider>().size = new Vector3(5, 8, 6);
+        Make("GrassyMountain6", new Vector3(7.7f, -4.4f, 0)).AddComponent<BoxCollider>().size = new Vector3(5, 8, 6);
 
         GameObject trainLeft = Train("TrainLeft", -40);
         GameObject trainRight = Train("TrainRight", 40);
@@ -372,12 +375,17 @@ public class Scene
         typeof(T).GetField("meshrenderer").SetValue(block, block.GetComponent<MeshRenderer>());
     }
 
+    /// <summary>
+    /// A train: its own box runs through the board; its cargo rides above, where the bird stands.
+    /// </summary>
     GameObject Train(string name, float x)
     {
         GameObject train = Make(name, new Vector3(x, -1, 0));
         train.AddComponent<Rigidbody>().isKinematic = true;
-        Trigger(train, new Vector3(6, 2, 2));
-        Trigger(Child(train, "cargoTrain"), new Vector3(6, 2, 2));
+        Trigger(train, new Vector3(6, 0.6f, 2));
+        GameObject cargo = Child(train, "cargoTrain");
+        cargo.transform.localPosition = new Vector3(0, 1.5f, 0);
+        Trigger(cargo, new Vector3(6, 1, 2));
         return train;
     }
 

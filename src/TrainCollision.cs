@@ -46,7 +46,7 @@ public class TrainCollision : MonoBehaviour
             hit.Play();
             manager.AddScore(15);
             MMVibrationManager.Haptic(HapticTypes.HeavyImpact, false);
-            tileHandler.DestroyAllRight();
+            tileHandler.TrainDestoryAllRight();
             manager.trainHit();
             
         }

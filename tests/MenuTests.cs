@@ -10,12 +10,14 @@ public class MenuTests
 
         string status = scene.Do("press start", "wait 1");
         Assert.True(scene.player.dead);
+        Assert.True(scene.player.transform.position.y > 0.5f);
         Assert.Contains("coins=30", status);
         Assert.Contains("bird=MallardMesh", status);
         Assert.Contains("[ads] banner YOUR_ADMOB_BANNER_UNIT_ID loaded", Play.Log);
 
-        scene.Do("wait 0.4", "press start");
+        scene.Do("wait 0.4", "press start", "wait 1");
         Assert.False(scene.player.dead);
+        Assert.Contains("onboard=yes pos=(0.00, 0.00, 0.00)", scene.Do("status").Replace("-0.00", "0.00"));
     }
 
     [Fact]

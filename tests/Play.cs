@@ -34,6 +34,37 @@ static class Play
         return Scene.Launch(1);
     }
 
+    /// <summary>
+    /// A launch with these saved values and a round started once the start button takes clicks.
+    /// </summary>
+    public static Scene Round(params object[] saved)
+    {
+        Scene scene = Launch(saved);
+        scene.Do("wait 1.4", "press start");
+        return scene;
+    }
+
+    /// <summary>
+    /// Stops the spawn ladder and the spawners, so only what a test drops falls.
+    /// </summary>
+    public static void QuietSky(this Scene scene)
+    {
+        scene.manager.num = 2;
+        scene.spawner.CarsSpawnTime(0, false);
+        scene.spawner.MiscSpawnTime(0, false);
+        scene.spawner.GoldSpawnTime(0, false);
+        scene.spawner.AsteroidSpawnTime(0, false);
+        scene.spawner.RocketSpawnTime(0, false);
+    }
+
+    /// <summary>
+    /// Drops a copy of a hazard prefab from a few units up, as the spawner does from higher up.
+    /// </summary>
+    public static GameObject Drop(GameObject prefab, float x)
+    {
+        return Object.Instantiate(prefab, new Vector3(x, 5, 0), Quaternion.identity);
+    }
+
     public static string Do(this Scene scene, params string[] commands)
     {
         string status = null;
