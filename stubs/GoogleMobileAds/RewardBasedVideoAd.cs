@@ -17,7 +17,13 @@ namespace GoogleMobileAds.Api
         public event EventHandler<EventArgs> OnAdStarted;
         public event EventHandler<Reward> OnAdRewarded;
         public event EventHandler<EventArgs> OnAdClosed;
-        public event EventHandler<EventArgs> OnAdLeavingApplication;
+
+        // Nothing here leaves the application, so this event never fires.
+        public event EventHandler<EventArgs> OnAdLeavingApplication
+        {
+            add { }
+            remove { }
+        }
 
         public static RewardBasedVideoAd Instance
         {

@@ -4,8 +4,6 @@ namespace UnityEngine
     public enum ForceMode
     {
         Force,
-        Impulse,
-        VelocityChange,
-        Acceleration
+        VelocityChange
     }
 }

@@ -10,10 +10,6 @@ namespace UnityEngine
         internal bool isPrefab;
         bool active = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name, params Type[] components)
         {
             this.name = name;

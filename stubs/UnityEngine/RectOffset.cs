@@ -1,11 +1,8 @@
-// Stand-in for Unity's RectOffset: padding on each side, in pixels.
+// Stand-in for Unity's RectOffset: padding, of which only the right side is used.
 namespace UnityEngine
 {
     public class RectOffset
     {
-        public int left;
         public int right;
-        public int top;
-        public int bottom;
     }
 }

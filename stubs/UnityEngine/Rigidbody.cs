@@ -23,22 +23,11 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// The velocity a push gives in one frame: VelocityChange at once, Impulse by mass, Force and
-        /// Acceleration over a frame.
+        /// The velocity a push gives: VelocityChange at once, whatever the mass; a Force over a frame.
         /// </summary>
         static Vector3 Change(Vector3 v, ForceMode mode, float mass)
         {
-            switch (mode)
-            {
-                case ForceMode.VelocityChange:
-                    return v;
-                case ForceMode.Impulse:
-                    return v / mass;
-                case ForceMode.Force:
-                    return v * Time.deltaTime / mass;
-                default:
-                    return v * Time.deltaTime;
-            }
+            return mode == ForceMode.VelocityChange ? v : v * Time.deltaTime / mass;
         }
     }
 }
