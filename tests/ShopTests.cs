@@ -25,7 +25,9 @@ public class ShopTests
     {
         Scene scene = Play.Launch("CrowTest1", 1);
 
-        string status = scene.Do("press shop", "drag shop -2600", "wait 1", "press play");
+        scene.Do("press shop", "drag shop -2600", "wait 1");
+        Assert.Equal(76 / 255f, scene.shop.panelC.color.g, 3);
+        string status = scene.Do("press play");
 
         Assert.Contains("bird=CrowMesh", status);
         Assert.Equal(16, PlayerPrefs.GetInt("Chara"));
