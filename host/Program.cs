@@ -109,7 +109,14 @@ public static class Program
         }
         else if (command == "drag" && w.Length == 3 && hasAmount && (w[1] == "shop" || w[1] == "level"))
         {
-            Drag(w[1] == "shop" ? scene.shopContent : scene.levelContent, scene, w[1] == "shop", amount);
+            if (w[1] == "shop")
+            {
+                Drag(scene.shopContent, scene.shop.StartDragy, scene.shop.EndDragy, amount);
+            }
+            else
+            {
+                Drag(scene.levelContent, scene.level.StartDragy, scene.level.EndDragy, amount);
+            }
         }
         else if (command == "click" && w.Length == 2 && scene.objects.TryGetValue(w[1], out GameObject target))
         {
@@ -123,26 +130,12 @@ public static class Program
         return Status(scene);
     }
 
-    static void Drag(RectTransform content, Scene scene, bool shop, float dx)
+    static void Drag(RectTransform content, Action startDrag, Action endDrag, float dx)
     {
-        if (shop)
-        {
-            scene.shop.StartDragy();
-        }
-        else
-        {
-            scene.level.StartDragy();
-        }
+        startDrag();
         content.anchoredPosition = new Vector2(content.anchoredPosition.x + dx, content.anchoredPosition.y);
         Engine.Step();
-        if (shop)
-        {
-            scene.shop.EndDragy();
-        }
-        else
-        {
-            scene.level.EndDragy();
-        }
+        endDrag();
         Engine.Step();
     }
 

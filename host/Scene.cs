@@ -71,8 +71,7 @@ public class Scene
         GameObject pieces = Engine.Prefab("DestroyedTile");
         for (int i = 0; i < 4; i++)
         {
-            new GameObject("Piece" + i).transform.SetParent(pieces.transform, false);
-            pieces.transform.GetChild(i).localPosition = new Vector3(i % 2 == 0 ? -0.6f : 0.6f, i < 2 ? -0.6f : 0.6f, 0);
+            Child(pieces, "Piece" + i).transform.localPosition = new Vector3(i % 2 == 0 ? -0.6f : 0.6f, i < 2 ? -0.6f : 0.6f, 0);
         }
         tiles = new GameObject[TileNames.Length];
         for (int i = 0; i < TileNames.Length; i++)

@@ -64,12 +64,8 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            foreach (GameObject go in Engine.objects.ToArray())
+            foreach (GameObject go in Engine.LiveObjects())
             {
-                if (!go.IsLive() || !go.activeInHierarchy)
-                {
-                    continue;
-                }
                 foreach (Component c in go.components)
                 {
                     if (c is T found && !c.destroyed)

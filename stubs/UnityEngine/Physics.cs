@@ -20,12 +20,8 @@ namespace UnityEngine
         internal static void Step()
         {
             var colliders = new List<Collider>();
-            foreach (GameObject go in Engine.objects.ToArray())
+            foreach (GameObject go in Engine.LiveObjects())
             {
-                if (!go.IsLive() || !go.activeInHierarchy)
-                {
-                    continue;
-                }
                 foreach (Component c in go.components)
                 {
                     if (c is Rigidbody rb && !rb.isKinematic)
@@ -39,14 +35,15 @@ namespace UnityEngine
                 }
             }
             var now = new HashSet<(Collider, Collider)>();
+            List<Rigidbody> bodies = colliders.ConvertAll(Body);
             for (int i = 0; i < colliders.Count; i++)
             {
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
                     Collider a = colliders[i];
                     Collider b = colliders[j];
-                    Rigidbody ra = Body(a);
-                    Rigidbody rb = Body(b);
+                    Rigidbody ra = bodies[i];
+                    Rigidbody rb = bodies[j];
                     if (ra == null && rb == null || ra != null && ra == rb || !Overlap(a, b))
                     {
                         continue;
@@ -67,7 +64,7 @@ namespace UnityEngine
                     }
                     if (!a.isTrigger && !b.isTrigger && Dynamic(ra) != Dynamic(rb))
                     {
-                        Rest(Dynamic(ra) ? a : b, Dynamic(ra) ? b : a);
+                        Rest(Dynamic(ra) ? a : b, Dynamic(ra) ? ra : rb, Dynamic(ra) ? b : a);
                     }
                 }
             }
@@ -138,9 +135,8 @@ namespace UnityEngine
         /// <summary>
         /// Puts a falling body back out of solid ground along y and stops it falling into it.
         /// </summary>
-        static void Rest(Collider moving, Collider ground)
+        static void Rest(Collider moving, Rigidbody body, Collider ground)
         {
-            Rigidbody body = Body(moving);
             if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0)
             {
                 return;
