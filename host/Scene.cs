@@ -288,7 +288,7 @@ public class Scene
         PressButton<VideoForCoins>("coins-video", "CoinsVideoButton", -150, -150, null);
         wheel = PressButton<SpinWheelButton>("spin", "SpinButton", 0, -400, null).GetComponent<SpinWheelButton>();
         wheel.PrizePanel = Ui("WheelPanel", -1000, 0);
-        wheel.collectRect = Ui("CollectPanel", -1000, 0);
+        wheel.collectRect = Ui("CollectPanel", -1000, 0, wheel.PrizePanel);
         wheel.prizeButton = MakeButton("spin-collect", "SpinCollectButton", 0, 0, wheel.collectRect);
         wheel.prizeButton.onPointerDown = wheel.PrizePanelButtonDown;
         wheel.prizeButton.onPointerUp = wheel.PrizePanelButtonUp;

@@ -60,5 +60,8 @@ public class VideoTests
         status = scene.Do("press spin-collect");
         Assert.Contains("coins=" + (5 + prize), status);
         Assert.True(scene.player.dead);
+        status = scene.Do("wait 0.5", "press spin-collect");
+        Assert.Contains("spin-collect is not on screen", status);
+        Assert.Contains("coins=" + (5 + prize), status);
     }
 }
