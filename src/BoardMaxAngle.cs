@@ -51,8 +51,7 @@ public class BoardMaxAngle : MonoBehaviour
                 }
                 left = true;
             }
-            // FarRight is not matched on the right side, although FarLeft is matched on the left.
-            if (collision.collider.name == "Right2" || collision.collider.name == "Right1")
+            if (collision.collider.name == "Right2" || collision.collider.name == "Right1" || collision.collider.name == "FarRight")
             {   
                 counterRight++;
                 if(counterRight <= 1)

@@ -25,8 +25,7 @@ public class CameraFollow : MonoBehaviour
 
     /// <summary>
     /// Lerps from the current position with a growing t, so movement speeds up and t reaches 1
-    /// after about 0.5 s. The loop can exit with t just below 1, leaving the camera not exactly at
-    /// the start position.
+    /// after about 0.5 s; the camera then stands exactly at the start position.
     /// </summary>
     public IEnumerator reset()
     {
@@ -39,6 +38,7 @@ public class CameraFollow : MonoBehaviour
             t += Time.deltaTime / timeToMove;
             yield return null;
         }
+        transform.position = startPos;
     }
 
     void Update()

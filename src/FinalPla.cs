@@ -415,6 +415,7 @@ public class FinalPla : MonoBehaviour
         gameObject.GetComponent<MeshFilter>().mesh = newMesh;
         meshRenderer.material = discoMat;
         //spawn lights pefab
+        Destroy(go);
         go = Instantiate(lights, new Vector3(transform.position.x,transform.position.y,transform.position.z), Quaternion.Euler(0, 0, 0));
     }
     public void ExtraGold()

@@ -8,6 +8,8 @@ using GoogleMobileAds.Api;
 public class RewardVideo : MonoBehaviour
 {
     private RewardBasedVideoAd rewardBasedVideo;
+    // Set while the video this class showed is open.
+    private bool showing;
     VideoForPrize prize;
 
     void Start()
@@ -55,6 +57,7 @@ public class RewardVideo : MonoBehaviour
 
     public void show()
     {
+        showing = Loaded();
         rewardBasedVideo.Show();
     }
 
@@ -83,14 +86,19 @@ public class RewardVideo : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        showing = false;
         // A shown ad is used up, so another is requested when it closes to get the next one ready.
         this.RequestRewardBasedVideo();
     }
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        // The reward is granted only from this event, not when the ad closes.
-        prize.openPresent();
+        // The reward is granted only from this event, not when the ad closes, and only to the class
+        // that showed the video.
+        if (showing)
+        {
+            prize.openPresent();
+        }
     }
     
     public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)

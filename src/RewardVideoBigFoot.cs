@@ -9,6 +9,8 @@ using GoogleMobileAds.Api;
 public class RewardVideoBigFoot : MonoBehaviour
 {
     private RewardBasedVideoAd rewardBasedVideo;
+    // Set while the video this class showed is open.
+    private bool showing;
     VideoForPrize prize;
     ScrollRectSnap scroll;
 
@@ -57,6 +59,7 @@ public class RewardVideoBigFoot : MonoBehaviour
 
     public void show()
     {
+        showing = Loaded();
         rewardBasedVideo.Show();
     }
 
@@ -85,6 +88,7 @@ public class RewardVideoBigFoot : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        showing = false;
         // Any subscriber's close handler requests a new ad, so several requests can be made for
         // one close.
         this.RequestRewardBasedVideo();
@@ -92,9 +96,12 @@ public class RewardVideoBigFoot : MonoBehaviour
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        // Every reward event reaches every reward class, so one watched video can trigger this
-        // along with the other rewards.
-        scroll.WatchedAVidFoBigFoot();
+        // Every reward event reaches every reward class, so only the one that showed the video
+        // grants its reward.
+        if (showing)
+        {
+            scroll.WatchedAVidFoBigFoot();
+        }
     }
     
     public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)

@@ -9,6 +9,8 @@ using GoogleMobileAds.Api;
 public class RewardVideoGreen : MonoBehaviour
 {
     private RewardBasedVideoAd rewardBasedVideo;
+    // Set while the video this class showed is open.
+    private bool showing;
     VideoForPrize prize;
     ScrollRectSnap scroll;
 
@@ -57,6 +59,7 @@ public class RewardVideoGreen : MonoBehaviour
 
     public void show()
     {
+        showing = Loaded();
         rewardBasedVideo.Show();
     }
 
@@ -85,14 +88,18 @@ public class RewardVideoGreen : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        showing = false;
         // Another ad is loaded after close; other subscribers do the same on the same event.
         this.RequestRewardBasedVideo();
     }
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        // Shared events mean any completed reward video also runs this unlock.
-        scroll.WatchedAVidGreen();
+        // Shared events reach this for any completed reward video, so it unlocks only for its own.
+        if (showing)
+        {
+            scroll.WatchedAVidGreen();
+        }
     }
     
     public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)

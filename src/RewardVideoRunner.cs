@@ -9,6 +9,8 @@ using GoogleMobileAds.Api;
 public class RewardVideoRunner : MonoBehaviour
 {
     private RewardBasedVideoAd rewardBasedVideo;
+    // Set while the video this class showed is open.
+    private bool showing;
     VideoForPrize prize;
     ScrollRectSnap scroll;
 
@@ -56,6 +58,7 @@ public class RewardVideoRunner : MonoBehaviour
 
     public void show()
     {
+        showing = Loaded();
         rewardBasedVideo.Show();
     }
 
@@ -84,14 +87,18 @@ public class RewardVideoRunner : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        showing = false;
         // Each class reloads on close, so one close can start several loads.
         this.RequestRewardBasedVideo();
     }
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
     {
-        // Shared events mean this unlock also runs for rewards earned elsewhere.
-        scroll.WatchedAdRunner();
+        // Shared events reach this for rewards earned elsewhere, so it unlocks only for its own.
+        if (showing)
+        {
+            scroll.WatchedAdRunner();
+        }
     }
     
     public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)

@@ -73,6 +73,10 @@ public class ScrollRectSnap : MonoBehaviour
       // Update calls rewardVideo.Loaded() every frame, so the scene must contain a RewardVideo or
       // Update throws.
       rewardVideo = FindObjectOfType<RewardVideo>();
+      // The watched-video counts go on from the saved totals.
+      vidsWatchedBigFoot = PlayerPrefs.GetInt("VidsWatchedBigFoot");
+      vidsWatchedGreen = PlayerPrefs.GetInt("VidsWatchedGreen3");
+      vidsWatchedRunner = PlayerPrefs.GetInt("VidsWatchedRunner");
       MusicSource.clip = MusicClip;
       int length = gameObjects.Length;
       distance = new float[length];

@@ -68,6 +68,7 @@ public class SpinWheelButton : MonoBehaviour
 
 
         canAni = true;
+        aniTimer = 0;
 
         pusheD = true;
           button.image.sprite = pushed;
@@ -193,7 +194,7 @@ public class SpinWheelButton : MonoBehaviour
             aniTimer += Time.deltaTime;
 
 
-            // aniTimer is zeroed here, so the next spin counts its 3 seconds from the next press.
+            // Each press zeroes aniTimer, so every spin counts its 3 seconds from its own press.
             if (aniTimer >= 3)
             {
                 collectRect.anchoredPosition = new Vector2(0, -247);

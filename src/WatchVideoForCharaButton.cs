@@ -70,7 +70,7 @@ public class WatchVideoForCharaButton : MonoBehaviour
         {
             if (!pusheD)
             {
-
+                button.enabled = true;
                 timer += Time.deltaTime;
 
                 if (timer >= 0.5f)
@@ -92,7 +92,7 @@ public class WatchVideoForCharaButton : MonoBehaviour
             else
             {
                 // While a video is loaded and the press is within its two-second pause, the Button
-                // component is disabled. Nothing in this class sets it back to enabled.
+                // component is disabled; it is enabled again once the pause ends.
                 button.enabled = false;
             }
         }

@@ -62,11 +62,14 @@ public class WatchVideoForGreenChara : MonoBehaviour
     }
     void Update()
     {
-        // Runs every frame. Nothing in this class enables the button again once a video has failed
-        // to load.
+        // Runs every frame: the button is enabled only while a video is loaded.
         if (!getRewardVideoGreen.Loaded())
         {
             button.enabled = false;
+        }
+        else
+        {
+            button.enabled = true;
         }
 
         // Flashing runs only when a video is loaded and the button is not in its two-second pause.
