@@ -21,7 +21,7 @@ public class FarLeftBlock : MonoBehaviour {
     }
     public void Destroy(){
 		// Fragments spawn at the position Update last cached, with the block's rotation.
-		go = Instantiate (destroyedVersion, new Vector3 (x, y, z), this.transform.rotation) as GameObject;
+		go = Instantiate (destroyedVersion, new Vector3 (x, y, z), this.transform.rotation);
 		meshrenderer.enabled = false;
 		col.enabled = false;
 		Board.enabled = false;

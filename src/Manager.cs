@@ -233,12 +233,12 @@ public class Manager : MonoBehaviour
 
 
 
-            boardLifeSign.EndPosLerp(new Vector3(40f, 0f, 9.4f), (float)1f);
+            boardLifeSign.EndPosLerp(new Vector3(40f, 0f, 9.4f), 1f);
             scoreHandle.EndPosLerp(new Vector3(-15f, -22f, 0), 4);
 
             //Moving trees into tiles
 
-            moveTreeOne.EndPosLerp(new Vector3(8.4f, -9.76f, 11.1f), (float)3.5);
+            moveTreeOne.EndPosLerp(new Vector3(8.4f, -9.76f, 11.1f), 3.5f);
             moveTree2.EndPosLerp(new Vector3(13.55f, -9.76f, 15.49f), 3.5f);
             moveTree3.EndPosLerp(new Vector3(14.55f, -9.9f, 3.50f), 3.5f);
             moveBig.EndPosLerp(new Vector3(23.2f, -7.05f, 6f), 3.5f);
@@ -499,15 +499,15 @@ public class Manager : MonoBehaviour
         moveLeaderBoardButton.EndPosLerp(new Vector3(-55, -360f, 0), 10f);
         boardLifeSign.EndPosLerp(new Vector3(13.5f, -5.5f, 9.1f), 4f);
         scoreHandle.EndPosLerp(new Vector3(165, -22f, 0), 4);
-        moveTreeOne.EndPosLerp(new Vector3(8.8f, -9.76f, 22), (float)2);
+        moveTreeOne.EndPosLerp(new Vector3(8.8f, -9.76f, 22), 2f);
         moveTree2.EndPosLerp(new Vector3(13.55f, -9.76f, 23.6f), 2f);
         moveTree3.EndPosLerp(new Vector3(14.06f, -9.69f, -10.25f), 2f);
         moveBig.EndPosLerp(new Vector3(32f, -7.05f, 6f), 2);
         moveTree4.EndPosLerp(new Vector3(-22f, -8.45f, 6.8f), 2f);
         moveTree5.EndPosLerp(new Vector3(-11.9f, -7.7f, 0.9f), 2f);
         moveTree6.EndPosLerp(new Vector3(-27f, -9.69f, -5.2f), 2f);
-        moveRocky.EndPosLerp(new Vector3(0.23f, -7.9f, -20), (float)2);
-        moveSkinnyRock.EndPosLerp(new Vector3(5.82f, -9.05f, 24), (float)2);
+        moveRocky.EndPosLerp(new Vector3(0.23f, -7.9f, -20), 2f);
+        moveSkinnyRock.EndPosLerp(new Vector3(5.82f, -9.05f, 24), 2f);
         moveTopScore.EndPosLerp(new Vector3(-26, 259, 0), 7f);
         moveSCTreeLeft.EndPosLerp(new Vector3(-2.2f, -8.45f, 12.5f), 2f);
         moveSCTreeRight.EndPosLerp(new Vector3(13.5f, -7.4f, 3.8f), 2f);
