@@ -43,9 +43,7 @@ public class BoardCall : MonoBehaviour
     public void PlayRainHit()
     {
         // Random.Range with ints excludes the upper bound, so this picks 1 or 2 with equal odds.
-        int num = Random.Range(1, 3);
-
-        switch (num)
+        switch (Random.Range(1, 3))
         {
             case 1:
                 rain1.Play();
@@ -58,9 +56,7 @@ public class BoardCall : MonoBehaviour
 
     public void PlayCarHit()
     {
-        int num = Random.Range(1, 3);
-
-        switch (num)
+        switch (Random.Range(1, 3))
         {
             case 1:
                 carSound1.Play();

@@ -427,10 +427,8 @@ public class FinalPla : MonoBehaviour
     }
 
     //jump function
-    IEnumerator Jump(float amountt)
+    IEnumerator Jump(float amount)
     {
-        float amount = amountt;
-        
          float t = 0f;
         float timeToMove = 0.11f;
 
@@ -454,9 +452,7 @@ public class FinalPla : MonoBehaviour
     /// </summary>
     IEnumerator Unfreeze()
     {
-        float timer = 0.25f;      
-
-        yield return new WaitForSeconds(timer);
+        yield return new WaitForSeconds(0.25f);
         rb.constraints &= ~RigidbodyConstraints.FreezePositionY;
 
 
@@ -677,10 +673,7 @@ public class FinalPla : MonoBehaviour
     void GenNext()
     {
         //set end position a set amount forward
-        Vector3 pos;
-
-        pos = transform.position;
-        endPos = pos + transform.right * 0.7f;
+        endPos = transform.position + transform.right * 0.7f;
     }
 
 

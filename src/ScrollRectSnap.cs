@@ -78,8 +78,7 @@ public class ScrollRectSnap : MonoBehaviour
       vidsWatchedGreen = PlayerPrefs.GetInt("VidsWatchedGreen3");
       vidsWatchedRunner = PlayerPrefs.GetInt("VidsWatchedRunner");
       MusicSource.clip = MusicClip;
-      int length = gameObjects.Length;
-      distance = new float[length];
+      distance = new float[gameObjects.Length];
       // Spacing between items, taken from the first two. It needs at least two gameObjects and
       // assumes even spacing, because every snap target is a multiple of this value. Example:
       // items at x = 0 and x = 200 give 200, so item 3 snaps to -600.

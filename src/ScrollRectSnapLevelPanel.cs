@@ -23,9 +23,7 @@ public class ScrollRectSnapLevelPanel : MonoBehaviour
 
     void Start()
     {
-        int buttonLength = buttons.Length;
-
-        distance = new float[buttonLength];
+        distance = new float[buttons.Length];
 
         // Spacing comes from the first two buttons only, so there must be at least two and all
         // must be evenly spaced. For example, x = 0 and x = 300 give 300, so button 2 snaps the
