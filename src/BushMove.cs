@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Eases this object toward a target position. The seven bodies and objects, and their recorded
-/// starting positions, are not read by the shown methods.
+/// starting positions, are not read here.
 /// </summary>
 public class BushMove : MonoBehaviour
 {
